@@ -11,5 +11,23 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250509045547_AddHasQualityControlToProduct")]
     public partial class AddHasQualityControlToProduct : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(
+                name: "HasQualityControl",
+                table: "Products",
+                type: "INTEGER",
+                nullable: false,
+                defaultValue: false);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "HasQualityControl",
+                table: "Products");
+        }
     }
 }

@@ -14,4 +14,44 @@ namespace Migrations.Sqlite.Data.Migrations;
 public partial class AddMovesIncomingMovesOutgoingCanBeCanceledToDocumentTypeDocumentStatusMapping
     : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<bool>(
+            name: "MovesIncoming",
+            table: "DocumentTypeDocumentStatusMappings",
+            type: "INTEGER",
+            nullable: false,
+            defaultValue: false);
+
+        migrationBuilder.AddColumn<bool>(
+            name: "MovesOutgoing",
+            table: "DocumentTypeDocumentStatusMappings",
+            type: "INTEGER",
+            nullable: false,
+            defaultValue: false);
+
+        migrationBuilder.AddColumn<bool>(
+            name: "CanBeCanceled",
+            table: "DocumentTypeDocumentStatusMappings",
+            type: "INTEGER",
+            nullable: false,
+            defaultValue: false);
+    }
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropColumn(
+            name: "MovesIncoming",
+            table: "DocumentTypeDocumentStatusMappings");
+
+        migrationBuilder.DropColumn(
+            name: "MovesOutgoing",
+            table: "DocumentTypeDocumentStatusMappings");
+
+        migrationBuilder.DropColumn(
+            name: "CanBeCanceled",
+            table: "DocumentTypeDocumentStatusMappings");
+    }
 }

@@ -20,5 +20,12 @@ namespace Migrations.Sqlite.Data.Migrations
                 nullable: false,
                 defaultValue: 0);
         }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "StockTrackingType",
+                table: "Products");
+        }
     }
 }

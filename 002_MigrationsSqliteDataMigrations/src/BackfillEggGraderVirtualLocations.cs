@@ -3,8 +3,6 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using SqlKata.Execution;
 
-using Data.Context;
-using Data.Context.Factories;
 using Shared.Data.DbContexts;
 
 
@@ -25,6 +23,34 @@ public partial class BackfillEggGraderVirtualLocations : Migration
 	/// this one adds no setup beyond the base Migration constructor.
 	/// </summary>
 	public BackfillEggGraderVirtualLocations() : base()
+	{
+	}
+
+	/// <inheritdoc />
+	protected override void Up(MigrationBuilder migrationBuilder)
+	{
+		// Each pen without a virtual location gets a stock location of its own, named after the
+		// pen; pens that have one keep it.
+		migrationBuilder.Sql(
+			"""
+			INSERT INTO StockLocations (Name, IsVirtual)
+			SELECT 'EggGraderPen-' || Id, 1
+			FROM EggGraderPens
+			WHERE VirtualLocationId IS NULL
+			ORDER BY Id;
+
+			UPDATE EggGraderPens
+			SET VirtualLocationId = (
+			    SELECT MAX(StockLocations.Id)
+			    FROM StockLocations
+			    WHERE StockLocations.IsVirtual = 1
+			      AND StockLocations.Name = 'EggGraderPen-' || EggGraderPens.Id)
+			WHERE VirtualLocationId IS NULL;
+			""");
+	}
+
+	/// <inheritdoc />
+	protected override void Down(MigrationBuilder migrationBuilder)
 	{
 	}
 }

@@ -14,4 +14,22 @@ public partial class CreatePackSpecOperationType : Migration {
     /// </summary>
     public CreatePackSpecOperationType() {
     }
+
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder) {
+        migrationBuilder.InsertData(
+            table: "OperationTypes",
+            columns: new[] { "Code", "Name" },
+            columnTypes: new[] { "TEXT", "TEXT" },
+            values: new object[] { "PackSpec", "Pack spec" });
+    }
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder) {
+        migrationBuilder.DeleteData(
+            table: "OperationTypes",
+            keyColumn: "Code",
+            keyColumnType: "TEXT",
+            keyValue: "PackSpec");
+    }
 }

@@ -11,5 +11,17 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250506111005_UpdateProductsStockTrackingType")]
     public partial class UpdateProductsStockTrackingType : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Products made before StockTrackingType existed are tracked (1); the column's
+            // default 0 is for products made later.
+            migrationBuilder.Sql("UPDATE Products SET StockTrackingType = 1;");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
     }
 }
