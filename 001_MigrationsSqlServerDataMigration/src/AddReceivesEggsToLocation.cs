@@ -11,5 +11,23 @@ namespace Migrations.SqlServer.Data.Migrations
     /// <inheritdoc />
     public partial class AddReceivesEggsToLocation : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(
+                name: "ReceivesEggs",
+                table: "StockLocations",
+                type: "bit",
+                nullable: false,
+                defaultValue: false);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "ReceivesEggs",
+                table: "StockLocations");
+        }
     }
 }

@@ -49,5 +49,9 @@ public partial class BackfillCodeInDriver : Migration
             """
         );
     }
-    
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+    }
 }

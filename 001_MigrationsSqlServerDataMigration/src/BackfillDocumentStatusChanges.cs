@@ -2,18 +2,9 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 using SqlKata.Execution;
 using Microsoft.Extensions.Logging;
-using Data.Context;
-using Data.Entities;
-using Data.Entities.Documents.Events;
-using Shared.Data.Extensions;
-using Shared.Data.Kanban;
-using Shared.Data.SqlServer.Models;
-using Shared.DTOs.Kanban;
 using Shared.Data.DbContexts;
 using System.Runtime.CompilerServices;
-using Shared.Data.Contexts;
 using System.Text.Json;
-using Shared.Data.Analytics.Events;
 
 #nullable disable
 
@@ -27,6 +18,26 @@ namespace Migrations.SqlServer.Data.Migrations
         /// so this one must stay public and take no arguments.
         /// </summary>
         public BackfillDocumentStatusChanges()
+        {
+        }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Each document without a status change gets one for its current status, dated when
+            // the document was created.
+            migrationBuilder.Sql(
+                """
+                INSERT INTO DocumentStatusChanges (DocumentId, DocumentStatusId, ChangedUtc)
+                SELECT d.Id, d.DocumentStatusId, d.CreatedUtc
+                FROM Documents d
+                WHERE NOT EXISTS (
+                    SELECT 1 FROM DocumentStatusChanges c WHERE c.DocumentId = d.Id);
+                """);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
         {
         }
     }
