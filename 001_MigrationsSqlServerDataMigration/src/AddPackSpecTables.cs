@@ -187,7 +187,7 @@ namespace Migrations.SqlServer.Data.Migrations
             // unique, so several rows may share a path within one version as long as they differ
             // in hash and name, as the two unique indexes below require.
             migrationBuilder.CreateIndex(
-                name: "IX_Version_Namespace_Pack_Element_create_namespace_version_list_identifier_create_namespace_version_pack_element_path_create_namespace_version_pack_element_delete",
+                name: "IX_Version_Namespace_Pack_Element_create_namespace_version_list_identifier_create_namespace_version_pack_element_path_create_na~",
                 table: "Version_Namespace_Pack_Element",
                 columns: new[]
                 {
@@ -252,10 +252,10 @@ namespace Migrations.SqlServer.Data.Migrations
                 column: "create_namespace_server_saved_config_hash",
                 unique: true);
 
-            // Gateway, subnet and address are stored as text of at most 15 characters, each with
-            // its own version label of up to 4 characters. The gateway version may be null while
-            // the other two are required. The port is held in SMALLINT. The hash is limited to 150
-            // characters and must be unique, as the index below enforces.
+            // Gateway, subnet and address are stored as text of at most 45 characters, enough for
+            // IPv6, each with its own version label of up to 4 characters. The gateway version may
+            // be null while the other two are required. The port is held in INT. The hash is
+            // limited to 150 characters and must be unique, as the index below enforces.
             migrationBuilder.CreateTable(
                 name: "Server_Namespace_Connection",
                 columns: table => new
@@ -263,10 +263,10 @@ namespace Migrations.SqlServer.Data.Migrations
                     create_namespace_server_connection_identifier = table.Column<ulong>(type: "BIGINT", nullable: false),
                     create_namespace_server_connection_hash = table.Column<string>(type: "VARCHAR(150)", maxLength: 150, nullable: false),
                     create_namespace_server_connection_hash_algorithm = table.Column<string>(type: "VARCHAR(15)", maxLength: 15, nullable: false),
-                    create_namespace_server_connection_gateway = table.Column<string>(type: "VARCHAR(15)", maxLength: 15, nullable: false),
-                    create_namespace_server_connection_subnet = table.Column<string>(type: "VARCHAR(15)", maxLength: 15, nullable: false),
-                    create_namespace_server_connection_ip = table.Column<string>(type: "VARCHAR(15)", maxLength: 15, nullable: false),
-                    create_namespace_server_connection_port = table.Column<ushort>(type: "SMALLINT", nullable: false),
+                    create_namespace_server_connection_gateway = table.Column<string>(type: "VARCHAR(45)", maxLength: 45, nullable: false),
+                    create_namespace_server_connection_subnet = table.Column<string>(type: "VARCHAR(45)", maxLength: 45, nullable: false),
+                    create_namespace_server_connection_ip = table.Column<string>(type: "VARCHAR(45)", maxLength: 45, nullable: false),
+                    create_namespace_server_connection_port = table.Column<ushort>(type: "INT", nullable: false),
                     create_namespace_server_connection_gateway_ip_version = table.Column<string>(type: "VARCHAR(4)", maxLength: 4, nullable: true),
                     create_namespace_server_connection_subnet_ip_version = table.Column<string>(type: "VARCHAR(4)", maxLength: 4, nullable: false),
                     create_namespace_server_connection_ip_version = table.Column<string>(type: "VARCHAR(4)", maxLength: 4, nullable: false),
@@ -423,7 +423,7 @@ namespace Migrations.SqlServer.Data.Migrations
                     // Both columns together must match an existing session. With Restrict, a
                     // session cannot be deleted while it still has log rows.
                     table.ForeignKey(
-                        name: "FK_Server_Namespace_Session_Log_Server_Namespace_Session_create_namespace_server_connection_identifier_create_namespace_server_session_identifier",
+                        name: "FK_Server_Namespace_Session_Log_Server_Namespace_Session_create_namespace_server_connection_identifier_create_namespace_server_~",
                          columns:
                          x => new
                          {
@@ -483,7 +483,7 @@ namespace Migrations.SqlServer.Data.Migrations
                     // Restrict here means a session cannot be deleted while packages recorded
                     // under it remain.
                     table.ForeignKey(
-                        name: "FK_Server_Namespace_Session_Package_Server_Namespace_Session_create_namespace_server_connection_identifier_create_namespace_server_session_identifier",
+                        name: "FK_Server_Namespace_Session_Package_Server_Namespace_Session_create_namespace_server_connection_identifier_create_namespace_ser~",
                          columns:
                          x => new
                          {
@@ -578,7 +578,7 @@ namespace Migrations.SqlServer.Data.Migrations
                     // All three parent columns must match one Session_Package row. Restrict blocks
                     // deleting that package while its log rows exist.
                     table.ForeignKey(
-                        name: "FK_Server_Namespace_Session_Package_Log_Server_Namespace_Session_Package_create_namespace_server_connection_identifier_create_namespace_server_session_identifier_create_namespace_server_session_package_identifier",
+                        name: "FK_Server_Namespace_Session_Package_Log_Server_Namespace_Session_Package_create_namespace_server_connection_identifier_create_n~",
                         columns:
                         x => new
                         {
@@ -619,7 +619,7 @@ namespace Migrations.SqlServer.Data.Migrations
             // not just within one. The package identifier has no foreign key in this table, so
             // these rows neither block nor follow deletes in Version_Namespace_List. Each
             // compression option is its own BIT column, so several can be set on one row at once.
-            // The access masks are stored in INT columns.
+            // The access masks are stored in BIGINT columns.
             migrationBuilder.CreateTable(
                 name: "Package_Namespace_Backup_Zones",
                 columns: table => new
@@ -629,8 +629,8 @@ namespace Migrations.SqlServer.Data.Migrations
                     create_namespace_backup_name = table.Column<string>(type: "VARCHAR(80)", maxLength: 80, nullable: false),
                     create_namespace_backup_bucket_path = table.Column<string>(type: "VARCHAR(256)", maxLength: 256, nullable: false),
                     create_namespace_backup_encoding = table.Column<string>(type: "NVARCHAR(20)", maxLength: 20, nullable: false),
-                    create_namespace_backup_linux_access_mask = table.Column<uint>(type: "INT", nullable: false),
-                    create_namespace_backup_windows_access_mask = table.Column<uint>(type: "INT", nullable: false),
+                    create_namespace_backup_linux_access_mask = table.Column<uint>(type: "BIGINT", nullable: false),
+                    create_namespace_backup_windows_access_mask = table.Column<uint>(type: "BIGINT", nullable: false),
                     create_namespace_backup_windows_backup_copy = table.Column<bool>(type: "BIT", nullable: false),
                     create_namespace_backup_None = table.Column<bool>(type: "BIT", nullable: false),
                     create_namespace_backup_GZipCompress = table.Column<bool>(type: "BIT", nullable: false),
@@ -848,7 +848,7 @@ namespace Migrations.SqlServer.Data.Migrations
                     // identifier. An event can only be stored for an element that exists, and with
                     // Restrict that element cannot be deleted while events still reference it.
                     table.ForeignKey(
-                        name: "FK_Package_Namespace_Delete_Element_Events_Version_Namespace_Pack_Element_create_namespace_package_identifier_create_namespace_package_element_identifier",
+                        name: "FK_Package_Namespace_Delete_Element_Events_Version_Namespace_Pack_Element_create_namespace_package_identifier_create_namespace_~",
                         columns: x => new
                         {
                             x.create_namespace_package_identifier,

@@ -19,8 +19,10 @@ public partial class BackfillCodeInDriver : Migration
     protected override void Up(MigrationBuilder migrationBuilder)
     {
         
-        // Numbering starts at the current highest BDL number: if that is 42, rows get BDL000042,
-        // BDL000043 and so on. If no BDL code exists, MAX returns NULL and Code becomes NULL.
+        // Numbering continues after the current highest BDL number: if that is 42, rows get
+        // BDL000043, BDL000044 and so on. If no BDL code exists, numbering starts at 1. The row
+        // numbers come from a derived table, since SQL Server allows ROW_NUMBER only in SELECT
+        // and ORDER BY.
         migrationBuilder.Sql(
             """
             BEGIN TRANSACTION;
@@ -31,18 +33,24 @@ public partial class BackfillCodeInDriver : Migration
                   'BDL'
                   + REPLICATE('0', 6 - LEN(CAST(
                       (
-                        SELECT MAX(CAST(SUBSTRING(Code, 4, LEN(Code)) AS INT))
+                        SELECT ISNULL(MAX(CAST(SUBSTRING(Code, 4, LEN(Code)) AS INT)), 0)
                         FROM Drivers WITH (UPDLOCK, HOLDLOCK)
                         WHERE Code LIKE 'BDL%'
-                      ) + ROW_NUMBER() OVER (ORDER BY Id) - 1 
+                      ) + Numbered.RowNumber
                   AS VARCHAR)))
                   + CAST(
                       (
-                        SELECT MAX(CAST(SUBSTRING(Code, 4, LEN(Code)) AS INT))
+                        SELECT ISNULL(MAX(CAST(SUBSTRING(Code, 4, LEN(Code)) AS INT)), 0)
                         FROM Drivers
                         WHERE Code LIKE 'BDL%'
-                      ) + ROW_NUMBER() OVER (ORDER BY Id) - 1 
+                      ) + Numbered.RowNumber
                   AS VARCHAR)
+            FROM Drivers
+            JOIN (
+                SELECT Id, ROW_NUMBER() OVER (ORDER BY Id) AS RowNumber
+                FROM Drivers
+                WHERE DeletedAt IS NULL
+            ) AS Numbered ON Numbered.Id = Drivers.Id
             WHERE DeletedAt IS NULL;
 
             COMMIT TRANSACTION

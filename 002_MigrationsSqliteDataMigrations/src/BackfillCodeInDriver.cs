@@ -22,7 +22,7 @@ namespace Migrations.Sqlite.Data.Migrations
 
         /// <summary>
         /// Every driver that is not deleted is numbered in Id order, including rows that already
-        /// have a code, starting at the highest BDL number already stored, or at 1 where there is
+        /// have a code, starting after the highest BDL number already stored, or at 1 where there is
         /// none. The numbers are worked out before any row is written, so the rows written first
         /// don't move the start for the rest.
         /// </summary>
@@ -34,10 +34,10 @@ namespace Migrations.Sqlite.Data.Migrations
                 SET Code = 'BDL' || printf('%06d', Numbered.Number)
                 FROM (
                     SELECT Id,
-                           (SELECT COALESCE(MAX(CAST(SUBSTR(Code, 4) AS INTEGER)), 1)
+                           (SELECT COALESCE(MAX(CAST(SUBSTR(Code, 4) AS INTEGER)), 0)
                             FROM Drivers
                             WHERE Code LIKE 'BDL%')
-                           + ROW_NUMBER() OVER (ORDER BY Id) - 1 AS Number
+                           + ROW_NUMBER() OVER (ORDER BY Id) AS Number
                     FROM Drivers
                     WHERE DeletedAt IS NULL
                 ) AS Numbered

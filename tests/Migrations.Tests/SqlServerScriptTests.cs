@@ -49,6 +49,7 @@ public class SqlServerScriptTests
         [
             "ALTER TABLE [StockLocations] ADD [ReceivesEggs] bit NOT NULL DEFAULT CAST(0 AS bit);",
             "CREATE TABLE [Version_Namespace_List] (",
+            "[create_namespace_server_connection_ip] VARCHAR(45) NOT NULL,",
             "CREATE TABLE [PackagingMaterialAllocations] (",
             "CREATE TABLE [HandlingUnitProducts] (",
             "ALTER TABLE [Products] ALTER COLUMN [StockTrackingType] int NOT NULL;",
@@ -62,6 +63,8 @@ public class SqlServerScriptTests
         ];
         var statementPositions = statements.Select(statement => At(Upgrade, statement.ReplaceLineEndings())).ToList();
         Assert.Equal(statementPositions.Order(), statementPositions);
+        // SQL Server refuses a name of more than 128 characters.
+        Assert.All(Regex.Matches(Upgrade, @"\[([^\]]*)\]"), name => Assert.True(name.Groups[1].Length <= 128, name.Value));
     }
 
     [Fact]

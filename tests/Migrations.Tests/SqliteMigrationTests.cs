@@ -139,16 +139,16 @@ public sealed class SqliteMigrationTests : IDisposable
     public void DriverCodes_ContinueFromTheHighestBdlNumberInIdOrder_LeavingDeletedDriversAlone()
     {
         MigrateTo(AddPlannedProductionDateToDocument);
-        // The codes are out of Id order: the highest number sits on the first driver.
-        var first = Insert("INSERT INTO Drivers (Code) VALUES ($p0)", "BDL000009");
-        var second = Insert("INSERT INTO Drivers (Code) VALUES ($p0)", "BDL000004");
-        var deleted = Insert("INSERT INTO Drivers (Code, DeletedAt) VALUES ($p0, $p1)", "OLD7", "2025-01-01 00:00:00");
-        var third = Insert("INSERT INTO Drivers DEFAULT VALUES");
+        // The codes are out of Id order, and the highest number sits on a deleted driver, whose
+        // code no renumbered driver may take.
+        var first = Insert("INSERT INTO Drivers (Code) VALUES ($p0)", "BDL000004");
+        var deleted = Insert("INSERT INTO Drivers (Code, DeletedAt) VALUES ($p0, $p1)", "BDL000009", "2025-01-01 00:00:00");
+        var second = Insert("INSERT INTO Drivers DEFAULT VALUES");
 
         MigrateTo();
 
         Assert.Equal(
-            [[first, "BDL000009"], [second, "BDL000010"], [deleted, "OLD7"], [third, "BDL000011"]],
+            [[first, "BDL000010"], [deleted, "BDL000009"], [second, "BDL000011"]],
             Sql("SELECT Id, Code FROM Drivers ORDER BY Id"));
     }
 
